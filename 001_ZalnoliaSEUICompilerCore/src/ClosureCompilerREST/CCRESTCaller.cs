@@ -1,0 +1,41 @@
+using System.Net;
+using System.IO;
+
+namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
+{
+    internal static class CCRESTCaller
+    {
+        /// <summary>
+        /// Sends form-encoded data to the public Closure Compiler service and returns the raw
+        /// response body.
+        /// </summary>
+        internal static string Call(string postData)
+        {
+            WebRequest diffRequest = WebRequest.Create("http://closure-compiler.appspot.com/compile");
+
+            diffRequest.ContentType = "application/x-www-form-urlencoded";
+            diffRequest.Method = "POST";
+
+            // Closing the writer completes the request body, which must happen before GetResponse
+            // is called.
+            using (StreamWriter requestStreamWriter = new StreamWriter(diffRequest.GetRequestStream()))
+            {
+                requestStreamWriter.Write(postData);
+            }
+
+            // An HTTP error status surfaces as a WebException from GetResponse rather than as
+            // returned text.
+            using (WebResponse diffResponse = diffRequest.GetResponse())
+            {
+                string resultCode = string.Empty;
+
+                using (StreamReader sr = new StreamReader(diffResponse.GetResponseStream()))
+                {
+                    resultCode = sr.ReadToEnd();
+                }
+
+                return resultCode;
+            }
+        }
+    }
+}

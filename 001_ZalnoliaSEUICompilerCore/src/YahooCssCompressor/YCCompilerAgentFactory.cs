@@ -1,0 +1,26 @@
+namespace Zalnolia.SE.UICompiler.Core.YahooCssCompressor
+{
+    /// <summary>
+    /// Supplies the agent, arguments and options for the Yahoo CSS compressor.
+    /// </summary>
+    public class YCCompilerAgentFactory : CompileAgentFactory
+    {
+        public override Zalnolia.SE.UICompiler.Core.CompilerAgent CreateCompilerAgent(Zalnolia.SE.UICompiler.Core.Arguments arguments)
+        {
+            return new YCCompilerAgent(arguments);
+        }
+
+        /// <summary>
+        /// Returns fresh instances each call; nothing is cached or shared.
+        /// </summary>
+        public override Zalnolia.SE.UICompiler.Core.Arguments CreateArguments()
+        {
+            return new YCArguments();
+        }
+
+        public override Zalnolia.SE.UICompiler.Core.CompileOptions GetCompileOptions()
+        {
+            return new YCCompileOptions();
+        }
+    }
+}
