@@ -245,7 +245,7 @@ namespace Zalnolia.SE.UICompiler.UI
                 {
                     case CompileEntityType.JavaScript:
                         return "Javascript files (*.js)|*.js";
-                    case CompileEntityType.CssStylesheet:
+                    case CompileEntityType.Css:
                         return "Stylesheets (*.css)|*.css";
                     default:
                         return "Javascript files (*.js)|*.js";
@@ -332,7 +332,7 @@ namespace Zalnolia.SE.UICompiler.UI
 
             switch (compileType.Supplier)
             {
-                case CompileSupplier.ClosureCompiler: comboBox_Compiler.SelectedIndex = 1; break;
+                case CompileSupplier.ClosureCompilerLocal: comboBox_Compiler.SelectedIndex = 1; break;
                 case CompileSupplier.ClosureCompilerREST: comboBox_Compiler.SelectedIndex = 0; break;
                 case CompileSupplier.YUICompressorCss: comboBox_Compiler.SelectedIndex = 2; break;
                 case CompileSupplier.YUICompressorJavaScript: comboBox_Compiler.SelectedIndex = 3; break;
@@ -341,7 +341,7 @@ namespace Zalnolia.SE.UICompiler.UI
             switch (compileType.EntityType)
             {
                 case CompileEntityType.JavaScript: textHeaderText = "JavaScript files"; break;
-                case CompileEntityType.CssStylesheet: textHeaderText = "Css files"; break;
+                case CompileEntityType.Css: textHeaderText = "Css files"; break;
                 default: textHeaderText = "Files"; break;
             }
             groupBox1.Text = textHeaderText;

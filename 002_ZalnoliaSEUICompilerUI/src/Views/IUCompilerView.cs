@@ -1,4 +1,4 @@
-using Handlers = Zalnolia.SE.UICompiler.UI.Handlers;
+using Handlers = Zalnolia.SE.UICompiler.UI.Views.Handlers;
 using Zalnolia.SE.UICompiler.Core;
 
 namespace Zalnolia.SE.UICompiler.UI.Views

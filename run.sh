@@ -1,0 +1,30 @@
+#!/usr/bin/env bash
+# bash run.sh test   installs what is missing, builds everything and runs all the tests
+# bash run.sh start  the same install and build, then starts the program
+set -euo pipefail
+cd "$(dirname "$0")"
+
+if ! dpkg -s mono-complete xvfb >/dev/null 2>&1; then
+    apt-get update -q
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -q mono-complete xvfb
+fi
+dotnet build ZalnoliaSEUICompiler.sln
+
+pids=()
+trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+
+case "${1:-test}" in
+    start)
+        mono 002_ZalnoliaSEUICompilerUI/bin/Debug/net48/Zalnolia.SE.UICompiler.UI.exe
+        ;;
+    test)
+        # The window tests need a display.
+        if [ -z "${DISPLAY:-}" ]; then
+            Xvfb :97 -screen 0 1024x768x24 & pids+=($!)
+            export DISPLAY=:97
+        fi
+        dotnet test ZalnoliaSEUICompiler.sln --no-build 2>&1 | tee /tmp/uicompiler-tests.log
+        # The summary again as a plain "N passed, N failed" line.
+        sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/tests: \2 passed, \1 failed/p' /tmp/uicompiler-tests.log
+        ;;
+esac

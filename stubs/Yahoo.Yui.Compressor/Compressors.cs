@@ -1,0 +1,36 @@
+// Stand-in for the Yahoo.Yui.Compressor library (YUI Compressor .NET), which the package
+// registry here does not serve. It offers only the two members the Core calls and hands the
+// minifying to the NUglify package.
+using System;
+using System.Linq;
+using NUglify;
+
+namespace Yahoo.Yui.Compressor
+{
+    public static class CssCompressor
+    {
+        public static string Compress(string source)
+        {
+            return CodeOrThrow(Uglify.Css(source));
+        }
+
+        internal static string CodeOrThrow(UglifyResult result)
+        {
+            // Errors throw rather than hand back half-minified text.
+            if (result.HasErrors)
+            {
+                throw new InvalidOperationException(string.Join(Environment.NewLine,
+                    result.Errors.Where(e => e.IsError).Select(e => e.ToString())));
+            }
+            return result.Code ?? string.Empty;
+        }
+    }
+
+    public static class JavaScriptCompressor
+    {
+        public static string Compress(string source)
+        {
+            return CssCompressor.CodeOrThrow(Uglify.Js(source));
+        }
+    }
+}
