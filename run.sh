@@ -8,6 +8,8 @@ if ! dpkg -s mono-complete xvfb >/dev/null 2>&1; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q mono-complete xvfb
 fi
+# The Closure Compiler jar, from the npm registry.
+[ -f node_modules/google-closure-compiler-java/compiler.jar ] || npm ci
 dotnet build ZalnoliaSEUICompiler.sln
 
 pids=()

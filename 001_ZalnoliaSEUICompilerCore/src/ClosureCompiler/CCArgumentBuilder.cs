@@ -22,7 +22,7 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompiler
         /// </summary>
         public override string Build()
         {
-            var jarPath = Path.Combine(AppFolder, @"Components\compiler.jar");
+            var jarPath = Path.Combine(AppFolder, "Components", "compiler.jar");
 
             var sb = new StringBuilder();
             sb.AppendFormat(@"-jar ""{0}"" --charset UTF-8", jarPath);
