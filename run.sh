@@ -14,6 +14,10 @@ dotnet build ZalnoliaSEUICompiler.sln
 
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
+# The stand-in for the Closure Compiler web service; the program's and the tests' web requests
+# reach it through the proxy setting (set here, after the build).
+python3 stubs/closure_compiler_service.py 18080 & pids+=($!)
+export http_proxy=http://127.0.0.1:18080
 
 case "${1:-test}" in
     start)
