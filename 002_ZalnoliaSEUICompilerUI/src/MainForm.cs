@@ -378,12 +378,12 @@ namespace Zalnolia.SE.UICompiler.UI
 
         private void button_SaveBatch_Click(object sender, EventArgs e)
         {
+            // Built before the dialog, which would otherwise give the output name its batch path.
+            var args = BuildArguments();
             saveFileDialog1.Filter = "Xml files (*.xml)|*.xml";
             var DeleteQuestion = saveFileDialog1.ShowDialog();
             if (DeleteQuestion == DialogResult.OK)
             {
-                var args = BuildArguments();
-
                 Model.SaveAsBatch(saveFileDialog1.FileName, args);
                 MessageBox.Show("Batchfile saved", "Batch", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

@@ -1,7 +1,9 @@
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using Zalnolia.SE.UICompiler.Core.ClosureCompiler;
 using Zalnolia.SE.UICompiler.UI;
+using Zalnolia.SE.UICompiler.UI.Views;
 
 namespace Zalnolia.SE.UICompiler.Tests
 {
@@ -32,6 +34,23 @@ namespace Zalnolia.SE.UICompiler.Tests
 
                 Assert.Empty(options.Items);
                 Assert.Equal("Css files", Find<GroupBox>(form, "groupBox1").Text);
+            }
+        }
+
+        [Fact]
+        public void AnOpenedBatchListsItsFilesAndSelectsItsCompilerAndOption()
+        {
+            using (var form = new MainForm())
+            {
+                UIController.Instance.Start(form);
+                var arguments = new CCArguments { CompileOption = "ADVANCED_OPTIMIZATIONS" };
+                arguments.Files.AddRange(new[] { "/src/a.js", "/src/b.js" });
+
+                ((IUCompilerView)form).SetArguments(arguments);
+
+                Assert.Equal(new[] { "/src/a.js", "/src/b.js" }, Find<ListView>(form, "listView_Files").Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal("CC Local Js", Find<ComboBox>(form, "comboBox_Compiler").SelectedItem);
+                Assert.Equal("ADVANCED_OPTIMIZATIONS", Find<ComboBox>(form, "comboBox_CompileType").SelectedItem);
             }
         }
     }

@@ -42,9 +42,9 @@ namespace Zalnolia.SE.UICompiler.Core.Batch
 			_xElement = XElement.Parse(@"<Batch compileSupplier="""" compileOption="""" outputFile=""""><Files/></Batch>");
 
 			_xElement.Attribute("compileSupplier").Value = _arguments.CompileType.Supplier.ToString();
-			// Setting an attribute Value to null throws, so option and output name must be set
-			// first.
-			_xElement.Attribute("compileOption").Value = _arguments.CompileOption;
+			// Setting an attribute Value to null throws, so a compiler without options saves an
+			// empty option, and the output name must be set first.
+			_xElement.Attribute("compileOption").Value = _arguments.CompileOption ?? string.Empty;
 			_xElement.Attribute("outputFile").Value = _arguments.CompiledFileName;
 
 			foreach (string file in _arguments.Files)
