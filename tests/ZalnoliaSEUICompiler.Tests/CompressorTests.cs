@@ -32,9 +32,7 @@ namespace Zalnolia.SE.UICompiler.Tests
             var folder = TestFiles.NewFolder();
             var output = Path.Combine(folder, "out.js");
 
-            var result = TestFiles.Compile(CompileType.YUICompressorJavaScript, null, output,
-                TestFiles.Write(folder, "a.js", "function greet(name) {\n  var message = 'Hello, ' + name;\n  return message;\n}\n"),
-                TestFiles.Write(folder, "b.js", "alert(greet('world'));\n"));
+            var result = TestFiles.Compile(CompileType.YUICompressorJavaScript, null, output, TestFiles.TwoScripts(folder));
 
             Assert.True(result.Success, result.StatusMessage);
             Assert.Equal("function greet(n){return\"Hello, \"+n}alert(greet(\"world\"))", File.ReadAllText(output));

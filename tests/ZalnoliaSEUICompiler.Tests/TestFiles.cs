@@ -22,6 +22,23 @@ namespace Zalnolia.SE.UICompiler.Tests
             return path;
         }
 
+        /// <summary>
+        /// Two scripts, the second calling the first.
+        /// </summary>
+        public static string[] TwoScripts(string folder)
+        {
+            return new[]
+            {
+                Write(folder, "a.js", "function greet(name) {\n  var message = 'Hello, ' + name;\n  return message;\n}\n"),
+                Write(folder, "b.js", "alert(greet('world'));\n")
+            };
+        }
+
+        public static string BrokenScript(string folder)
+        {
+            return Write(folder, "broken.js", "function broken( {\n  return 1;\n}\n");
+        }
+
         public static CompileResult Compile(CompileType compileType, string compileOption, string outputFile, params string[] files)
         {
             var factory = CompileAgentFactory.CreateAgentFactory(compileType);
