@@ -11,12 +11,13 @@ namespace Yahoo.Yui.Compressor
     {
         public static string Compress(string source)
         {
-            return CodeOrThrow(Uglify.Css(source));
+            // The CSS compressor does not parse: it hands back NUglify's code also when NUglify reports errors.
+            return Uglify.Css(source).Code ?? string.Empty;
         }
 
         internal static string CodeOrThrow(UglifyResult result)
         {
-            // Errors throw rather than hand back half-minified text.
+            // Script errors throw rather than hand back half-minified text.
             if (result.HasErrors)
             {
                 throw new InvalidOperationException(string.Join(Environment.NewLine,
