@@ -14,9 +14,13 @@ namespace Yahoo.Yui.Compressor
             // The CSS compressor does not parse: it hands back NUglify's code also when NUglify reports errors.
             return Uglify.Css(source).Code ?? string.Empty;
         }
+    }
 
-        internal static string CodeOrThrow(UglifyResult result)
+    public static class JavaScriptCompressor
+    {
+        public static string Compress(string source)
         {
+            var result = Uglify.Js(source);
             // Script errors throw rather than hand back half-minified text.
             if (result.HasErrors)
             {
@@ -24,14 +28,6 @@ namespace Yahoo.Yui.Compressor
                     result.Errors.Where(e => e.IsError).Select(e => e.ToString())));
             }
             return result.Code ?? string.Empty;
-        }
-    }
-
-    public static class JavaScriptCompressor
-    {
-        public static string Compress(string source)
-        {
-            return CssCompressor.CodeOrThrow(Uglify.Js(source));
         }
     }
 }
