@@ -4,12 +4,14 @@
 An HTTP service on 127.0.0.1, at the port given on its command line. It takes the form that
 CCRESTArgumentBuilder posts, compiles js_code for real with the Closure Compiler jar from
 node_modules, and answers the XML that CCRESTResultBuilder reads. The program reaches it through
-the proxy setting: http_proxy=http://127.0.0.1:PORT.
+the proxy setting, http_proxy=http://127.0.0.1:PORT, which tunnels its https request here; the
+tunnel's TLS uses the certificate and key given (run.sh makes them for each run).
 
-Usage: python3 stubs/closure_compiler_service.py PORT
+Usage: python3 stubs/closure_compiler_service.py PORT CERTIFICATE KEY
 """
 import json
 import os
+import ssl
 import subprocess
 import sys
 import tempfile
@@ -63,6 +65,15 @@ def answer(form):
 
 class Handler(BaseHTTPRequestHandler):
     protocol_version = "HTTP/1.1"
+    tls = None
+
+    def do_CONNECT(self):
+        """The program's https request comes as a tunnel through the proxy: this service is its far end."""
+        self.send_response(200)
+        self.end_headers()
+        self.connection = self.tls.wrap_socket(self.connection, server_side=True)
+        self.rfile = self.connection.makefile("rb")
+        self.wfile = self.connection.makefile("wb")
 
     def do_POST(self):
         body = self.rfile.read(int(self.headers.get("Content-Length", 0))).decode("utf-8")
@@ -75,4 +86,6 @@ class Handler(BaseHTTPRequestHandler):
 
 
 if __name__ == "__main__":
+    Handler.tls = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    Handler.tls.load_cert_chain(sys.argv[2], sys.argv[3])
     ThreadingHTTPServer(("127.0.0.1", int(sys.argv[1])), Handler).serve_forever()

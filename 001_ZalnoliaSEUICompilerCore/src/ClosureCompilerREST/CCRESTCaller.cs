@@ -11,7 +11,7 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
         /// </summary>
         internal static string Call(string postData)
         {
-            WebRequest diffRequest = WebRequest.Create("http://closure-compiler.appspot.com/compile");
+            WebRequest diffRequest = WebRequest.Create("https://closure-compiler.appspot.com/compile");
 
             diffRequest.ContentType = "application/x-www-form-urlencoded";
             diffRequest.Method = "POST";
