@@ -33,14 +33,14 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
 
 		private void SetJSCode(StringBuilder sb)
 		{
-			// All files are escaped and joined into one js_code value, in list order, with no
-			// separator.
+			// All files are escaped and joined into one js_code value, in list order, each followed by
+			// a line break so that a closing line comment cannot swallow the next file.
 			sb.Append("js_code=");
 			
 			foreach (string file in Arguments.Files)
 			{
 				// A missing file reads as empty text and is silently skipped.
-				string content = FileProvider.ReadFileToEnd(file);
+				string content = FileProvider.ReadFileToEnd(file) + Environment.NewLine;
 				content = HttpEncode(content);
 
 				sb.Append(content);

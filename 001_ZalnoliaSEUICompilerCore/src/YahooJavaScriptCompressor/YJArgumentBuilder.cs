@@ -17,15 +17,16 @@ namespace Zalnolia.SE.UICompiler.Core.YahooJavaScriptCompressor
         }
 
         /// <summary>
-        /// Returns the JavaScript source itself: files joined in list order with no separator. An
-        /// empty list yields an empty string.
+        /// Returns the JavaScript source itself: files joined in list order, each followed by a line
+        /// break so that a closing line comment cannot swallow the next file. An empty list yields
+        /// an empty string.
         /// </summary>
         public override string Build()
         {
             var sourceFile = new StringBuilder();
             foreach (var file in Arguments.Files)
             {
-                sourceFile.Append(FileProvider.ReadFileToEnd(file));
+                sourceFile.AppendLine(FileProvider.ReadFileToEnd(file));
             }
 
             return sourceFile.ToString();
