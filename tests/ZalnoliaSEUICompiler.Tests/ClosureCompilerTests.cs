@@ -13,8 +13,8 @@ namespace Zalnolia.SE.UICompiler.Tests
     public class ClosureCompilerTests
     {
         [Theory]
-        [InlineData(CompileSupplier.ClosureCompilerLocal, "function greet(a){return\"Hello, \"+a};alert(greet(\"world\"));")]
-        [InlineData(CompileSupplier.ClosureCompilerREST, "function greet(a){return\"Hello, \"+a}alert(greet(\"world\"));")]
+        [InlineData(CompileSupplier.ClosureCompilerLocal, "function greet(a){return\"Hello, \"+a};alert(greet(\"world %41\"));")]
+        [InlineData(CompileSupplier.ClosureCompilerREST, "function greet(a){return\"Hello, \"+a}alert(greet(\"world %41\"));")]
         public void CompilesTwoScriptsIntoTheOutputFile(CompileSupplier supplier, string expected)
         {
             var folder = TestFiles.NewFolder();

@@ -35,7 +35,7 @@ namespace Zalnolia.SE.UICompiler.Tests
             var result = TestFiles.Compile(CompileType.YUICompressorJavaScript, null, output, TestFiles.TwoScripts(folder));
 
             Assert.True(result.Success, result.StatusMessage);
-            Assert.Equal("function greet(n){return\"Hello, \"+n}alert(greet(\"world\"))", File.ReadAllText(output));
+            Assert.Equal("function greet(n){return\"Hello, \"+n}alert(greet(\"world %41\"))", File.ReadAllText(output));
         }
 
         [Theory]

@@ -24,14 +24,14 @@ namespace Zalnolia.SE.UICompiler.Tests
 
         /// <summary>
         /// Two scripts, the second calling the first. The first ends in a line comment with no line
-        /// break after it.
+        /// break after it, and the second has a percent sign and two hex digits in a string.
         /// </summary>
         public static string[] TwoScripts(string folder)
         {
             return new[]
             {
                 Write(folder, "a.js", "function greet(name) {\n  var message = 'Hello, ' + name;\n  return message;\n}\n// greets a name"),
-                Write(folder, "b.js", "alert(greet('world'));\n")
+                Write(folder, "b.js", "alert(greet('world %41'));\n")
             };
         }
 

@@ -73,9 +73,8 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
             var xmlCompToResult = xmlResult.Descendants("compiledCode").FirstOrDefault();
             if (xmlCompToResult != null && !string.IsNullOrEmpty(xmlCompToResult.Value))
             {
-                // The code text is unescaped with Uri.UnescapeDataString before it is written.
-                FileInfoProvider.SaveToFile(Arguments.CompiledFileName, 
-                                            Uri.UnescapeDataString(xmlCompToResult.Value));
+                // The XML reader has already decoded the code text, so it is written as it is.
+                FileInfoProvider.SaveToFile(Arguments.CompiledFileName, xmlCompToResult.Value);
 
                 result.Success = true;
                 result.StatusMessage = string.Format("Compiled file: {0}", Arguments.CompiledFileName);
