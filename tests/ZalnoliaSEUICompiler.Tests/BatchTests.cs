@@ -49,8 +49,8 @@ namespace Zalnolia.SE.UICompiler.Tests
         }
 
         [Theory]
-        [InlineData("<Batch compileSupplier=\"YUICompressorCss\"><Files/></Batch>", "outputFile")]
-        [InlineData("<Batch outputFile=\"out.css\"><Files/></Batch>", "compileSupplier")]
+        [InlineData("<Batch compileSupplier=\"YUICompressorCss\"><Files><File>a.css</File></Files></Batch>", "outputFile")]
+        [InlineData("<Batch outputFile=\"out.css\"><Files><File>a.css</File></Files></Batch>", "compileSupplier")]
         public void ABatchWithoutARequiredAttributeIsRefused(string xml, string missingAttribute)
         {
             var batchFile = TestFiles.Write(TestFiles.NewFolder(), "batch.xml", xml);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml.Linq;
 
 namespace Zalnolia.SE.UICompiler.Core.Batch
@@ -98,7 +99,7 @@ namespace Zalnolia.SE.UICompiler.Core.Batch
             // untrimmed.
             var fileElements = _xElement.Descendants("File");
 
-            if (fileElements == null)
+            if (!fileElements.Any())
             {
                 Throw("/BatchFiles/File");
                 return;
