@@ -192,6 +192,8 @@ namespace Zalnolia.SE.UICompiler.UI
                 listView_Files.Items.Remove(item);
 
             CheckCompileButtonEnabled();
+            if (listView_Files.Items.Count == 0)
+                button_SaveBatch.Enabled = false;
             listView_Files.Refresh();
         }
 
@@ -202,6 +204,7 @@ namespace Zalnolia.SE.UICompiler.UI
                 return;
             listView_Files.Items.Clear();
             CheckCompileButtonEnabled();
+            button_SaveBatch.Enabled = false;
         }
 
         private void button_Exit_Click(object sender, EventArgs e)
@@ -378,7 +381,8 @@ namespace Zalnolia.SE.UICompiler.UI
 
         private void button_SaveBatch_Click(object sender, EventArgs e)
         {
-            // Built before the dialog, which would otherwise give the output name its batch path.
+            // Built before the dialog, which gives the output name its batch path; the output name is
+            // put back after it, for the next compile or batch.
             var args = BuildArguments();
             saveFileDialog1.Filter = "Xml files (*.xml)|*.xml";
             var DeleteQuestion = saveFileDialog1.ShowDialog();
@@ -387,6 +391,7 @@ namespace Zalnolia.SE.UICompiler.UI
                 Model.SaveAsBatch(saveFileDialog1.FileName, args);
                 MessageBox.Show("Batchfile saved", "Batch", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+            saveFileDialog1.FileName = args.CompiledFileName;
         }
 
         private void button_OpenBatch_Click(object sender, EventArgs e)
@@ -399,7 +404,7 @@ namespace Zalnolia.SE.UICompiler.UI
                 var args = Model.OpenBatch(openFileDialog1.FileName);
                 ((IUCompilerView)this).SetArguments(args);
 
-                SetCompileButtonEnabled(true);
+                CheckCompileButtonEnabled();
             }
         }
         #endregion
