@@ -10,7 +10,7 @@ if ! dpkg -s mono-complete xvfb openssl >/dev/null 2>&1; then
 fi
 # The Closure Compiler jar, from the npm registry.
 [ -f node_modules/google-closure-compiler-java/compiler.jar ] || npm ci
-dotnet build ZalnoliaSEUICompiler.sln
+dotnet build Zalnolia.SE.UICompiler.sln
 
 pids=()
 tls=$(mktemp -d)
@@ -27,7 +27,7 @@ export http_proxy=http://127.0.0.1:18080
 
 case "${1:-test}" in
     start)
-        mono 002_ZalnoliaSEUICompilerUI/bin/Debug/net48/Zalnolia.SE.UICompiler.UI.exe
+        mono Zalnolia.SE.UICompiler.UI/bin/Debug/net48/Zalnolia.SE.UICompiler.UI.exe
         ;;
     test)
         # The window tests need a display.
@@ -35,7 +35,7 @@ case "${1:-test}" in
             Xvfb :97 -screen 0 1024x768x24 & pids+=($!)
             export DISPLAY=:97
         fi
-        dotnet test ZalnoliaSEUICompiler.sln --no-build 2>&1 | tee /tmp/uicompiler-tests.log
+        dotnet test Zalnolia.SE.UICompiler.sln --no-build 2>&1 | tee /tmp/uicompiler-tests.log
         # The summary again as a plain "N passed, N failed" line.
         sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/tests: \2 passed, \1 failed/p' /tmp/uicompiler-tests.log
         ;;
