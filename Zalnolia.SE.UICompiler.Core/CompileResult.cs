@@ -65,7 +65,7 @@ namespace Zalnolia.SE.UICompiler.Core
 				if (CompiledFileSize == 0 || InitialFileSize == 0)
 					return 0;
 
-				return (float)CompiledFileSize/(float)InitialFileSize;
+				return (float)CompiledFileSize / InitialFileSize;
 			}
 		}
 	}

@@ -69,8 +69,8 @@ namespace Zalnolia.SE.UICompiler.Core.Batch
             {
                 // Enum.Parse is case-sensitive, and an unknown supplier name throws
                 // ArgumentException rather than InvalidBatchXmlException.
-                CompileSupplier compileType = (CompileSupplier)Enum.Parse(typeof(CompileSupplier), _xElement.Attribute("compileSupplier").Value);
-                this.CompileType = CompileType.FromSupplier( compileType);
+                CompileSupplier supplier = (CompileSupplier)Enum.Parse(typeof(CompileSupplier), _xElement.Attribute("compileSupplier").Value);
+                this.CompileType = CompileType.FromSupplier(supplier);
             }
             else
             {
@@ -83,8 +83,7 @@ namespace Zalnolia.SE.UICompiler.Core.Batch
             // compileOption is optional. When it is absent, CompileOption stays null.
             if (_xElement.Attribute("compileOption") != null)
             {
-                String compileOption = _xElement.Attribute("compileOption").Value;
-                this.CompileOption = compileOption;
+                this.CompileOption = _xElement.Attribute("compileOption").Value;
             }
         }
 

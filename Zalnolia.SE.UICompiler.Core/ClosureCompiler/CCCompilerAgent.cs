@@ -44,11 +44,6 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompiler
                 throw new InvalidOperationException("StartInfoBuilder cannot be null");
             }
 
-            // This result is never returned; the returned value comes entirely from the result
-            // builder.
-            CompileResult result = new CompileResult(Arguments.Files, Arguments.CompiledFileName);
-            result.Success = false;
-
             string errorOutput;
             // Taken before the process starts so the result builder can measure the compile
             // duration from it.
@@ -64,7 +59,7 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompiler
                 // With no configured timeout the wait is 5000 milliseconds. A timed-out process is
                 // not killed, and reading standard error below still blocks until the stream
                 // closes.
-                process.WaitForExit(this.Arguments.CompileTimeout ?? 5000);
+                process.WaitForExit(this.Arguments.CompileTimeout ?? Arguments.DefaultCompileTimeout);
 
                 using (StreamReader reader = process.StandardError)
                 {

@@ -1,5 +1,3 @@
-using Zalnolia.SE.UICompiler.Core.ClosureCompiler;
-
 namespace Zalnolia.SE.UICompiler.Core.ClosureCompiler
 {
 	/// <summary>

@@ -11,30 +11,26 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
         /// </summary>
         internal static string Call(string postData)
         {
-            WebRequest diffRequest = WebRequest.Create("https://closure-compiler.appspot.com/compile");
+            WebRequest request = WebRequest.Create("https://closure-compiler.appspot.com/compile");
 
-            diffRequest.ContentType = "application/x-www-form-urlencoded";
-            diffRequest.Method = "POST";
+            request.ContentType = "application/x-www-form-urlencoded";
+            request.Method = "POST";
 
             // Closing the writer completes the request body, which must happen before GetResponse
             // is called.
-            using (StreamWriter requestStreamWriter = new StreamWriter(diffRequest.GetRequestStream()))
+            using (StreamWriter requestStreamWriter = new StreamWriter(request.GetRequestStream()))
             {
                 requestStreamWriter.Write(postData);
             }
 
             // An HTTP error status surfaces as a WebException from GetResponse rather than as
             // returned text.
-            using (WebResponse diffResponse = diffRequest.GetResponse())
+            using (WebResponse response = request.GetResponse())
             {
-                string resultCode = string.Empty;
-
-                using (StreamReader sr = new StreamReader(diffResponse.GetResponseStream()))
+                using (StreamReader sr = new StreamReader(response.GetResponseStream()))
                 {
-                    resultCode = sr.ReadToEnd();
+                    return sr.ReadToEnd();
                 }
-
-                return resultCode;
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
-using Zalnolia.SE.UICompiler.Core;
 
 namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
 {
@@ -29,8 +28,8 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
         private void SetErrorInfo(CompileResult result)
         {
             var argBuilder = new CCRESTArgumentBuilder(Arguments, "errors");
-            string sErrors = CCRESTCaller.Call(argBuilder.Build());
-            XElement xmlErrors = XElement.Parse(sErrors);
+            string errorsResponse = CCRESTCaller.Call(argBuilder.Build());
+            XElement xmlErrors = XElement.Parse(errorsResponse);
 
             // Only error elements directly under "errors" are compile errors. Each one needs type,
             // lineno and line attributes.
@@ -70,11 +69,11 @@ namespace Zalnolia.SE.UICompiler.Core.ClosureCompilerREST
             XElement xmlResult = XElement.Parse(statusMessage);
             // Success depends only on a non-empty compiledCode element; a missing or empty one is
             // treated as failure.
-            var xmlCompToResult = xmlResult.Descendants("compiledCode").FirstOrDefault();
-            if (xmlCompToResult != null && !string.IsNullOrEmpty(xmlCompToResult.Value))
+            var compiledCode = xmlResult.Descendants("compiledCode").FirstOrDefault();
+            if (compiledCode != null && !string.IsNullOrEmpty(compiledCode.Value))
             {
                 // The XML reader has already decoded the code text, so it is written as it is.
-                FileInfoProvider.SaveToFile(Arguments.CompiledFileName, xmlCompToResult.Value);
+                FileInfoProvider.SaveToFile(Arguments.CompiledFileName, compiledCode.Value);
 
                 result.Success = true;
                 result.StatusMessage = string.Format("Compiled file: {0}", Arguments.CompiledFileName);

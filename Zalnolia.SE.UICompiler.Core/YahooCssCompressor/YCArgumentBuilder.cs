@@ -1,4 +1,3 @@
-using Zalnolia.SE.UICompiler.Core;
 using System.Text;
 
 namespace Zalnolia.SE.UICompiler.Core.YahooCssCompressor

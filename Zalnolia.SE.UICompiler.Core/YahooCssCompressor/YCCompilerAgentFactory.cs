@@ -5,7 +5,7 @@ namespace Zalnolia.SE.UICompiler.Core.YahooCssCompressor
     /// </summary>
     public class YCCompilerAgentFactory : CompileAgentFactory
     {
-        public override Zalnolia.SE.UICompiler.Core.CompilerAgent CreateCompilerAgent(Zalnolia.SE.UICompiler.Core.Arguments arguments)
+        public override CompilerAgent CreateCompilerAgent(Arguments arguments)
         {
             return new YCCompilerAgent(arguments);
         }
@@ -13,12 +13,12 @@ namespace Zalnolia.SE.UICompiler.Core.YahooCssCompressor
         /// <summary>
         /// Returns fresh instances each call; nothing is cached or shared.
         /// </summary>
-        public override Zalnolia.SE.UICompiler.Core.Arguments CreateArguments()
+        public override Arguments CreateArguments()
         {
             return new YCArguments();
         }
 
-        public override Zalnolia.SE.UICompiler.Core.CompileOptions GetCompileOptions()
+        public override CompileOptions GetCompileOptions()
         {
             return new YCCompileOptions();
         }

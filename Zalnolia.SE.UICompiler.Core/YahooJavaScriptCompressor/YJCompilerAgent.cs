@@ -15,10 +15,10 @@ namespace Zalnolia.SE.UICompiler.Core.YahooJavaScriptCompressor
 
 		public override CompileResult Compile()
 		{
-            string s = ArgumentBuilder.Build();
+            string jsSource = ArgumentBuilder.Build();
             // Taken after the input is read, so file reading is not part of the measured time.
             var compileStartTime = DateTime.Now;
-            string jsResult = JavaScriptCompressor.Compress(s);
+            string jsResult = JavaScriptCompressor.Compress(jsSource);
 
             return ResultBuilder.Build(jsResult, compileStartTime);
         }
