@@ -17,11 +17,11 @@ namespace Zalnolia.SE.UICompiler.UI
 
         private void InitializeComponent()
         {
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.label2 = new System.Windows.Forms.Label();
+            this.groupBox_Files = new System.Windows.Forms.GroupBox();
+            this.label_Compiler = new System.Windows.Forms.Label();
             this.comboBox_Compiler = new System.Windows.Forms.ComboBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.comboBox_CompileType = new System.Windows.Forms.ComboBox();
+            this.label_CompileOption = new System.Windows.Forms.Label();
+            this.comboBox_CompileOption = new System.Windows.Forms.ComboBox();
             this.button_Clear = new System.Windows.Forms.Button();
             this.label_OutputPath = new System.Windows.Forms.Label();
             this.button_Compile = new System.Windows.Forms.Button();
@@ -36,37 +36,37 @@ namespace Zalnolia.SE.UICompiler.UI
             this.button_Exit = new System.Windows.Forms.Button();
             this.button_SaveBatch = new System.Windows.Forms.Button();
             this.button_OpenBatch = new System.Windows.Forms.Button();
-            this.groupBox1.SuspendLayout();
+            this.groupBox_Files.SuspendLayout();
             this.groupBox_Output.SuspendLayout();
             this.SuspendLayout();
             // 
-            // groupBox1
+            // groupBox_Files
             // 
-            this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.comboBox_Compiler);
-            this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Controls.Add(this.comboBox_CompileType);
-            this.groupBox1.Controls.Add(this.button_Clear);
-            this.groupBox1.Controls.Add(this.label_OutputPath);
-            this.groupBox1.Controls.Add(this.button_Compile);
-            this.groupBox1.Controls.Add(this.button_RemoveFile);
-            this.groupBox1.Controls.Add(this.button_AddFile);
-            this.groupBox1.Controls.Add(this.listView_Files);
-            this.groupBox1.Location = new System.Drawing.Point(13, 13);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(619, 180);
-            this.groupBox1.TabIndex = 0;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "JavaScript files";
+            this.groupBox_Files.Controls.Add(this.label_Compiler);
+            this.groupBox_Files.Controls.Add(this.comboBox_Compiler);
+            this.groupBox_Files.Controls.Add(this.label_CompileOption);
+            this.groupBox_Files.Controls.Add(this.comboBox_CompileOption);
+            this.groupBox_Files.Controls.Add(this.button_Clear);
+            this.groupBox_Files.Controls.Add(this.label_OutputPath);
+            this.groupBox_Files.Controls.Add(this.button_Compile);
+            this.groupBox_Files.Controls.Add(this.button_RemoveFile);
+            this.groupBox_Files.Controls.Add(this.button_AddFile);
+            this.groupBox_Files.Controls.Add(this.listView_Files);
+            this.groupBox_Files.Location = new System.Drawing.Point(13, 13);
+            this.groupBox_Files.Name = "groupBox_Files";
+            this.groupBox_Files.Size = new System.Drawing.Size(619, 180);
+            this.groupBox_Files.TabIndex = 0;
+            this.groupBox_Files.TabStop = false;
+            this.groupBox_Files.Text = "JavaScript files";
             // 
-            // label2
+            // label_Compiler
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(6, 136);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(47, 13);
-            this.label2.TabIndex = 7;
-            this.label2.Text = "Compiler";
+            this.label_Compiler.AutoSize = true;
+            this.label_Compiler.Location = new System.Drawing.Point(6, 136);
+            this.label_Compiler.Name = "label_Compiler";
+            this.label_Compiler.Size = new System.Drawing.Size(47, 13);
+            this.label_Compiler.TabIndex = 7;
+            this.label_Compiler.Text = "Compiler";
             // 
             // comboBox_Compiler
             // 
@@ -83,27 +83,27 @@ namespace Zalnolia.SE.UICompiler.UI
             this.comboBox_Compiler.TabIndex = 6;
             this.comboBox_Compiler.SelectedIndexChanged += new System.EventHandler(this.comboBox_Compiler_SelectedIndexChanged);
             // 
-            // label1
+            // label_CompileOption
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(116, 136);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(79, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Compiler option";
+            this.label_CompileOption.AutoSize = true;
+            this.label_CompileOption.Location = new System.Drawing.Point(116, 136);
+            this.label_CompileOption.Name = "label_CompileOption";
+            this.label_CompileOption.Size = new System.Drawing.Size(79, 13);
+            this.label_CompileOption.TabIndex = 0;
+            this.label_CompileOption.Text = "Compiler option";
             // 
-            // comboBox_CompileType
+            // comboBox_CompileOption
             // 
-            this.comboBox_CompileType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox_CompileType.FormattingEnabled = true;
-            this.comboBox_CompileType.Items.AddRange(new object[] {
+            this.comboBox_CompileOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_CompileOption.FormattingEnabled = true;
+            this.comboBox_CompileOption.Items.AddRange(new object[] {
             "WHITESPACE_ONLY",
             "SIMPLE_OPTIMIZATIONS",
             "ADVANCED_OPTIMIZATIONS"});
-            this.comboBox_CompileType.Location = new System.Drawing.Point(116, 151);
-            this.comboBox_CompileType.Name = "comboBox_CompileType";
-            this.comboBox_CompileType.Size = new System.Drawing.Size(179, 21);
-            this.comboBox_CompileType.TabIndex = 1;
+            this.comboBox_CompileOption.Location = new System.Drawing.Point(116, 151);
+            this.comboBox_CompileOption.Name = "comboBox_CompileOption";
+            this.comboBox_CompileOption.Size = new System.Drawing.Size(179, 21);
+            this.comboBox_CompileOption.TabIndex = 1;
             // 
             // button_Clear
             // 
@@ -236,11 +236,11 @@ namespace Zalnolia.SE.UICompiler.UI
             this.Controls.Add(this.button_SaveBatch);
             this.Controls.Add(this.button_Exit);
             this.Controls.Add(this.groupBox_Output);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.groupBox_Files);
             this.Name = "MainForm";
             this.Text = "UI Compiler .NET";
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBox_Files.ResumeLayout(false);
+            this.groupBox_Files.PerformLayout();
             this.groupBox_Output.ResumeLayout(false);
             this.groupBox_Output.PerformLayout();
             this.ResumeLayout(false);
@@ -248,7 +248,7 @@ namespace Zalnolia.SE.UICompiler.UI
 
         #endregion
 
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBox_Files;
         private System.Windows.Forms.Button button_RemoveFile;
         private System.Windows.Forms.Button button_AddFile;
         private System.Windows.Forms.ListView listView_Files;
@@ -260,10 +260,10 @@ namespace Zalnolia.SE.UICompiler.UI
         private System.Windows.Forms.Label label_OutputPath;
         private System.Windows.Forms.Button button_Clear;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
-        private System.Windows.Forms.ComboBox comboBox_CompileType;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.ComboBox comboBox_CompileOption;
+        private System.Windows.Forms.Label label_CompileOption;
         private System.Windows.Forms.Button button_Exit;
-        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label_Compiler;
         private System.Windows.Forms.ComboBox comboBox_Compiler;
         private System.Windows.Forms.Button button_SaveBatch;
         private System.Windows.Forms.Button button_OpenBatch;

@@ -39,7 +39,7 @@ namespace Zalnolia.SE.UICompiler.UI
             SetBatchButtonEnabled();
             // Index 1 is the second designer item, SIMPLE_OPTIMIZATIONS; SetCompileOptionList
             // replaces this list later.
-            comboBox_CompileType.SelectedItem = comboBox_CompileType.Items[1];
+            comboBox_CompileOption.SelectedItem = comboBox_CompileOption.Items[1];
         }
 
         private UICompilerModel Model { get; set; }
@@ -49,8 +49,8 @@ namespace Zalnolia.SE.UICompiler.UI
             // The filter follows the chosen compiler, so the dialog offers .js or .css files to
             // match.
             openFileDialog1.Filter = SelectedFilter;
-            var DeleteQuestion = openFileDialog1.ShowDialog();
-            if (DeleteQuestion == DialogResult.OK)
+            var dialogResult = openFileDialog1.ShowDialog();
+            if (dialogResult == DialogResult.OK)
             {
                 var selectedFiles = openFileDialog1.FileNames;
                 // If any picked file is already listed, the whole selection is dropped, not just
@@ -71,8 +71,8 @@ namespace Zalnolia.SE.UICompiler.UI
             // The chosen path stays in saveFileDialog1.FileName, where BuildArguments and
             // SetBatchButtonEnabled read it.
             saveFileDialog1.Filter = SelectedFilter;
-            var DeleteQuestion = saveFileDialog1.ShowDialog();
-            if (DeleteQuestion != DialogResult.OK)
+            var dialogResult = saveFileDialog1.ShowDialog();
+            if (dialogResult != DialogResult.OK)
                 return;
 
             // Compiling runs on a worker thread; this text stays until ShowResult replaces it.
@@ -110,7 +110,7 @@ namespace Zalnolia.SE.UICompiler.UI
         /// <summary>
         /// Invoke blocks the calling thread until ShowResult has finished on the UI thread.
         /// </summary>
-        private void closureCompilerAgent_CompilationDone(CompileResult result)
+        private void agent_CompilationDone(CompileResult result)
         {
             Invoke(new ShowResultDelegate(ShowResult), result);
         }
@@ -125,8 +125,8 @@ namespace Zalnolia.SE.UICompiler.UI
                 args.Files.Add(listViewItem.SubItems[0].Text);
 
             args.CompiledFileName = saveFileDialog1.FileName;
-            if (comboBox_CompileType.SelectedItem != null)
-                args.CompileOption = comboBox_CompileType.SelectedItem.ToString();
+            if (comboBox_CompileOption.SelectedItem != null)
+                args.CompileOption = comboBox_CompileOption.SelectedItem.ToString();
 
             return args;
         }
@@ -185,8 +185,8 @@ namespace Zalnolia.SE.UICompiler.UI
 
         private void button_RemoveFile_Click(object sender, EventArgs e)
         {
-            var DeleteQuestion = MessageBox.Show("Do you want to remove the selected files?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (DeleteQuestion == DialogResult.No)
+            var dialogResult = MessageBox.Show("Do you want to remove the selected files?", "Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult == DialogResult.No)
                 return;
             foreach (ListViewItem item in listView_Files.SelectedItems)
                 listView_Files.Items.Remove(item);
@@ -199,8 +199,8 @@ namespace Zalnolia.SE.UICompiler.UI
 
         private void button_Clear_Click(object sender, EventArgs e)
         {
-            var DeleteQuestion = MessageBox.Show("Do you want to clear the list of files?", "Clear", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (DeleteQuestion == DialogResult.No)
+            var dialogResult = MessageBox.Show("Do you want to clear the list of files?", "Clear", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult == DialogResult.No)
                 return;
             listView_Files.Items.Clear();
             CheckCompileButtonEnabled();
@@ -209,8 +209,8 @@ namespace Zalnolia.SE.UICompiler.UI
 
         private void button_Exit_Click(object sender, EventArgs e)
         {
-            var DeleteQuestion = MessageBox.Show("Do you want to exit?", "Exit", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (DeleteQuestion == DialogResult.No)
+            var dialogResult = MessageBox.Show("Do you want to exit?", "Exit", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+            if (dialogResult == DialogResult.No)
                 return;
 
             Close();
@@ -315,12 +315,12 @@ namespace Zalnolia.SE.UICompiler.UI
         /// </summary>
         void IUCompilerView.SetCompileOptionList(CompileOptions options)
         {
-            comboBox_CompileType.Items.Clear();
+            comboBox_CompileOption.Items.Clear();
             if (options.Options.Count() > 0)
             {
                 foreach (var option in options.Options)
-                    comboBox_CompileType.Items.Add(option);
-                comboBox_CompileType.SelectedIndex = options.PreselectedIndex;
+                    comboBox_CompileOption.Items.Add(option);
+                comboBox_CompileOption.SelectedIndex = options.PreselectedIndex;
             }
         }
 
@@ -347,8 +347,8 @@ namespace Zalnolia.SE.UICompiler.UI
                 case CompileEntityType.Css: textHeaderText = "Css files"; break;
                 default: textHeaderText = "Files"; break;
             }
-            groupBox1.Text = textHeaderText;
-            groupBox1.Refresh();
+            groupBox_Files.Text = textHeaderText;
+            groupBox_Files.Refresh();
         }
 
         /// <summary>
@@ -364,8 +364,8 @@ namespace Zalnolia.SE.UICompiler.UI
             foreach (var file in arguments.Files)
                 listView_Files.Items.Add(file);
 
-            if (comboBox_CompileType.Items.Count > 0)
-                comboBox_CompileType.SelectedItem = arguments.CompileOption;
+            if (comboBox_CompileOption.Items.Count > 0)
+                comboBox_CompileOption.SelectedItem = arguments.CompileOption;
         }
         #endregion
         #endregion
@@ -385,8 +385,8 @@ namespace Zalnolia.SE.UICompiler.UI
             // put back after it, for the next compile or batch.
             var args = BuildArguments();
             saveFileDialog1.Filter = "Xml files (*.xml)|*.xml";
-            var DeleteQuestion = saveFileDialog1.ShowDialog();
-            if (DeleteQuestion == DialogResult.OK)
+            var dialogResult = saveFileDialog1.ShowDialog();
+            if (dialogResult == DialogResult.OK)
             {
                 Model.SaveAsBatch(saveFileDialog1.FileName, args);
                 MessageBox.Show("Batchfile saved", "Batch", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -398,8 +398,8 @@ namespace Zalnolia.SE.UICompiler.UI
         {
             openFileDialog1.Filter = "Xml files (*.xml)|*.xml";
             openFileDialog1.Title = "Open batch file";
-            var DeleteQuestion = openFileDialog1.ShowDialog();
-            if (DeleteQuestion == DialogResult.OK)
+            var dialogResult = openFileDialog1.ShowDialog();
+            if (dialogResult == DialogResult.OK)
             {
                 var args = Model.OpenBatch(openFileDialog1.FileName);
                 ((IUCompilerView)this).SetArguments(args);

@@ -49,12 +49,12 @@ namespace Zalnolia.SE.UICompiler.UI
             var factory = CompileAgentFactory.CreateAgentFactory(e.CompileType);
             var agent = factory.CreateCompilerAgent(e.Arguments);
 
-            agent.CompilationDone += new CompilerAgent.CompilationDoneHandler(closureCompilerAgent_CompilationDone);
+            agent.CompilationDone += new CompilerAgent.CompilationDoneHandler(agent_CompilationDone);
             WorkerThread = new Thread(agent.CompileAsync);
             WorkerThread.Start();
         }
 
-        private void closureCompilerAgent_CompilationDone(CompileResult result)
+        private void agent_CompilationDone(CompileResult result)
         {
             View.ShowResult(result);
         }

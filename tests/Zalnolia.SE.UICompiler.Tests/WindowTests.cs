@@ -24,7 +24,7 @@ namespace Zalnolia.SE.UICompiler.Tests
             {
                 UIController.Instance.Start(form);
                 var compiler = Find<ComboBox>(form, "comboBox_Compiler");
-                var options = Find<ComboBox>(form, "comboBox_CompileType");
+                var options = Find<ComboBox>(form, "comboBox_CompileOption");
 
                 Assert.Equal("CC REST API Js", compiler.SelectedItem);
                 Assert.Equal(new[] { "WHITESPACE_ONLY", "SIMPLE_OPTIMIZATIONS", "ADVANCED_OPTIMIZATIONS" }, options.Items.Cast<string>());
@@ -33,7 +33,7 @@ namespace Zalnolia.SE.UICompiler.Tests
                 compiler.SelectedItem = "YUI Css";
 
                 Assert.Empty(options.Items);
-                Assert.Equal("Css files", Find<GroupBox>(form, "groupBox1").Text);
+                Assert.Equal("Css files", Find<GroupBox>(form, "groupBox_Files").Text);
             }
         }
 
@@ -50,7 +50,7 @@ namespace Zalnolia.SE.UICompiler.Tests
 
                 Assert.Equal(new[] { "/src/a.js", "/src/b.js" }, Find<ListView>(form, "listView_Files").Items.Cast<ListViewItem>().Select(i => i.Text));
                 Assert.Equal("CC Local Js", Find<ComboBox>(form, "comboBox_Compiler").SelectedItem);
-                Assert.Equal("ADVANCED_OPTIMIZATIONS", Find<ComboBox>(form, "comboBox_CompileType").SelectedItem);
+                Assert.Equal("ADVANCED_OPTIMIZATIONS", Find<ComboBox>(form, "comboBox_CompileOption").SelectedItem);
             }
         }
     }
